@@ -17,6 +17,8 @@ namespace PortAPILib
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class CoSiLoaderClass : ISiLoader, CoSiLoader, _ISiLoaderEvents_Event
     {
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiLoaderEvents_OnChangeProgressEventHandler OnChangeProgress;
 
         /// <summary>
         /// The server dispatches late-bound calls by these DispIds, so each one must match the type

@@ -1059,6 +1059,8 @@ namespace PortAPILib
     [Guid("8724E918-0E39-40C8-99B6-162293C80016"), ComSourceInterfaces("PortAPILib._I1WireEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComImport]
     public class Co1WireViaComPortClass : I1WireViaComPort, Co1WireViaComPort, _I1WireEvents_Event
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _I1WireEvents_OnDevicePresentEventHandler OnDevicePresent;
         /// <summary>
         /// InternalCall extern members have no managed body. The runtime forwards each call to the
         /// COM object, and DispId gives the dispatch ID that each call uses.

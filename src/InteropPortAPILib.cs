@@ -48,6 +48,8 @@ namespace PortAPILib
     [ComImport]
     public class CoComPortClass : IComPort, CoComPort, _IComPortEvents_Event, IUART
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IComPortEvents_OnDataReceivedEventHandler OnDataReceived;
 
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -166,6 +168,8 @@ namespace PortAPILib
     [ComImport]
     public class CoELM327Class : IELM327, CoELM327, _IELM327Events_Event
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _IELM327Events_OnMonitorDataReceivedEventHandler OnMonitorDataReceived;
 
         [DispId(1)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -469,6 +473,16 @@ namespace PortAPILib
     [ComImport]
     public class CoSiDeviceClass : ISiDevice, CoSiDevice, _ISiDeviceEvents_Event
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiDeviceEvents_OnDeviceArrivalEventHandler OnDeviceArrival;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiDeviceEvents_OnDeviceRemovedEventHandler OnDeviceRemoved;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiDeviceEvents_OnOpenedDeviceRemovedEventHandler OnOpenedDeviceRemoved;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiDeviceEvents_OnOpenedDeviceArrivalEventHandler OnOpenedDeviceArrival;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiDeviceEvents_OnUploadFirmwareEventHandler OnUploadFirmware;
 
         [DispId(3)]
         [MethodImpl(MethodImplOptions.InternalCall)]
