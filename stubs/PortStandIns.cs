@@ -4,7 +4,6 @@ namespace PortAPILib.Stubs
 {
     using System;
     using System.Collections.Generic;
-    using System.Diagnostics;
     using System.Linq;
     using System.Runtime.InteropServices.ComTypes;
 
@@ -15,7 +14,6 @@ namespace PortAPILib.Stubs
     public class UartStandIn : IUART
     {
         private readonly List<byte> received = new List<byte>();
-        private readonly Stopwatch clock = Stopwatch.StartNew();
         private bool txLineBreak;
         private double lineBreakChanged;
         private double previousLineBreakChanged;
@@ -52,7 +50,7 @@ namespace PortAPILib.Stubs
             {
                 this.txLineBreak = value;
                 this.previousLineBreakChanged = this.lineBreakChanged;
-                this.lineBreakChanged = this.clock.Elapsed.TotalSeconds;
+                this.lineBreakChanged = StandIns.Time;
             }
         }
 
@@ -102,7 +100,6 @@ namespace PortAPILib.Stubs
     public class ComPortStandIn : UartStandIn, IComPort, IConnectionPointContainer
     {
         private readonly List<object> separators = new List<object>();
-        private readonly Stopwatch clock = Stopwatch.StartNew();
 
         public ConnectionPoint Events { get; } = new ConnectionPoint(typeof(_IComPortEvents));
 
@@ -145,8 +142,154 @@ namespace PortAPILib.Stubs
 
         protected override void Received(byte[] bytes)
         {
-            double time = this.clock.Elapsed.TotalSeconds;
+            double time = StandIns.Time;
             this.Events.Raise<_IComPortEvents>(sink => sink.OnDataReceived(bytes, (uint) bytes.Length, false, time));
+        }
+    }
+
+    /// <summary>
+    /// The UART, for CoSMCANUARTClass: every transmit mode is sent the same way.
+    /// </summary>
+    public class SmCanUartStandIn : UartStandIn, ISMCANUART
+    {
+        public void Open()
+        {
+            this.IsOpen = true;
+        }
+
+        public void Close()
+        {
+            this.IsOpen = false;
+        }
+
+        public uint WriteDataEx(SMCANUART_TxMode txMode, object data)
+        {
+            return this.WriteData(data);
+        }
+    }
+
+    /// <summary>
+    /// The 1-Wire bus behind a serial port, for Co1WireViaComPortClass: one device answers the
+    /// presence pulse while the port is open, and what is written is read back.
+    /// </summary>
+    public class OneWireStandIn : I1WireViaComPort, IConnectionPointContainer
+    {
+        private readonly UartStandIn line = new UartStandIn();
+        private bool open;
+
+        public ConnectionPoint Events { get; } = new ConnectionPoint(typeof(_I1WireEvents));
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            ppCP = this.Events.Find(riid);
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            throw new NotSupportedException();
+        }
+
+        public bool Reset()
+        {
+            if (this.open)
+            {
+                this.Events.Raise<_I1WireEvents>(sink => sink.OnDevicePresent(true));
+            }
+            return this.open;
+        }
+
+        public void WriteData(object data)
+        {
+            this.line.WriteData(data);
+        }
+
+        public object ReadData(uint Count)
+        {
+            return this.line.ReadData(Count, 0);
+        }
+
+        public void OpenPort(byte portIndex)
+        {
+            this.open = true;
+        }
+
+        public void ClosePort()
+        {
+            this.open = false;
+        }
+    }
+
+    /// <summary>
+    /// The OBD adapter, for CoELM327Class: each command sent comes back as the next monitor data
+    /// item.
+    /// </summary>
+    public class Elm327StandIn : IELM327, IConnectionPointContainer
+    {
+        private readonly List<object> items = new List<object>();
+
+        public bool IsOpen { get; private set; }
+
+        public ConnectionPoint Events { get; } = new ConnectionPoint(typeof(_IELM327Events));
+
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
+        {
+            ppCP = this.Events.Find(riid);
+        }
+
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Open(byte portIndex)
+        {
+            this.IsOpen = true;
+        }
+
+        public void Close()
+        {
+            this.IsOpen = false;
+        }
+
+        public bool SendCommand(string command, bool acceptableCommand, bool waitUserPromptAfter, bool forceSending, double timeout)
+        {
+            if (string.IsNullOrEmpty(command))
+            {
+                return false;
+            }
+            lock (this.items)
+            {
+                this.items.Add(command);
+            }
+            double time = StandIns.Time;
+            this.Events.Raise<_IELM327Events>(sink => sink.OnMonitorDataReceived(command, time));
+            return true;
+        }
+
+        public void ClearReceivedData()
+        {
+            this.ClearMonitorData();
+        }
+
+        public object get_MonitorDataItems(uint index, bool itemAutoDeleting)
+        {
+            lock (this.items)
+            {
+                object item = this.items[(int) index];
+                if (itemAutoDeleting)
+                {
+                    this.items.RemoveAt((int) index);
+                }
+                return item;
+            }
+        }
+
+        public void ClearMonitorData()
+        {
+            lock (this.items)
+            {
+                this.items.Clear();
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ namespace PortAPILib.Stubs
     using System;
     using System.Collections;
     using System.Collections.Generic;
+    using System.Diagnostics;
     using System.Linq;
     using System.Reflection;
     using System.Runtime.InteropServices;
@@ -19,6 +20,16 @@ namespace PortAPILib.Stubs
         /// </summary>
         private static readonly Dictionary<IntPtr, object> created = new Dictionary<IntPtr, object>();
 
+        private static readonly Stopwatch clock = Stopwatch.StartNew();
+
+        /// <summary>
+        /// Seconds since the stand-ins were loaded: the time stamp of their events.
+        /// </summary>
+        public static double Time
+        {
+            get { return clock.Elapsed.TotalSeconds; }
+        }
+
         /// <summary>
         /// Mono creates a ComImport class through the callback that ExtensibleClassFactory keeps
         /// for that exact type, in its private static Hashtable "hashtable".
@@ -29,6 +40,9 @@ namespace PortAPILib.Stubs
             lock (callbacks)
             {
                 Put(callbacks, typeof(CoComPortClass), () => new ComPortStandIn());
+                Put(callbacks, typeof(CoSMCANUARTClass), () => new SmCanUartStandIn());
+                Put(callbacks, typeof(Co1WireViaComPortClass), () => new OneWireStandIn());
+                Put(callbacks, typeof(CoELM327Class), () => new Elm327StandIn());
             }
         }
 

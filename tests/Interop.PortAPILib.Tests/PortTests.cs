@@ -1,5 +1,6 @@
 namespace PortAPILib.Tests
 {
+    using System;
     using PortAPILib.Stubs;
     using Xunit;
 
@@ -37,6 +38,61 @@ namespace PortAPILib.Tests
             port.Purge(0);
             Assert.Equal(0u, port.RxDataLength);
             port.Close();
+            Assert.False(StandIns.Behind<ComPortStandIn>(port).IsOpen);
+        }
+
+        [Fact]
+        public void UartWritesBothWaysAndReadsThroughItsOwnAndTheIUARTMembers()
+        {
+            CoSMCANUART uart = new CoSMCANUART();
+            IUART asUart = (IUART) uart;
+            uart.Open();
+            asUart.Baudrate = 19200;
+            Assert.Equal(19200, asUart.RealBaudrate);
+            Assert.Equal(2u, uart.WriteData(new byte[] { 1, 2 }));
+            Assert.Equal(3u, uart.WriteDataEx(default(SMCANUART_TxMode), new byte[] { 3, 4, 5 }));
+            Assert.Equal(5u, asUart.RxDataLength);
+
+            Assert.Equal(new byte[] { 1, 2 }, (byte[]) uart.ReadData(2, 0.1));
+            Assert.Equal(new byte[] { 3, 4, 5 }, (byte[]) asUart.ReadData(8, 0.1));
+            asUart.WriteData(new byte[] { 6 });
+            uart.ClearRxData();
+            Assert.Equal(0u, asUart.RxDataLength);
+            uart.Close();
+        }
+
+        [Fact]
+        public void OneWireFindsADeviceOnlyOnAnOpenPortAndReadsBackItsBytes()
+        {
+            Co1WireViaComPort wire = new Co1WireViaComPort();
+            Assert.False(wire.Reset());
+            wire.OpenPort(2);
+            Assert.True(wire.Reset());
+            wire.WriteData(new byte[] { 0xCC, 0x44 });
+            Assert.Equal(new byte[] { 0xCC }, (byte[]) wire.ReadData(1));
+            Assert.Equal(new byte[] { 0x44 }, (byte[]) wire.ReadData(4));
+            wire.ClosePort();
+            Assert.False(wire.Reset());
+        }
+
+        [Fact]
+        public void ObdAdapterKeepsEachCommandAsAMonitorDataItem()
+        {
+            CoELM327 adapter = new CoELM327();
+            adapter.Open(1);
+            Assert.False(adapter.SendCommand("", true, false, false, 1.0));
+            Assert.True(adapter.SendCommand("ATZ", true, false, false, 1.0));
+            Assert.True(adapter.SendCommand("01 0C", true, false, false, 1.0));
+
+            Assert.Equal("01 0C", adapter.get_MonitorDataItems(1, false));
+            Assert.Equal("ATZ", adapter.get_MonitorDataItems(0, true));
+            Assert.Equal("01 0C", adapter.get_MonitorDataItems(0, false));
+            adapter.ClearMonitorData();
+            Assert.True(adapter.SendCommand("ATRV", true, false, false, 1.0));
+            Assert.Equal("ATRV", adapter.get_MonitorDataItems(0, false));
+            adapter.ClearReceivedData();
+            Assert.ThrowsAny<Exception>(() => adapter.get_MonitorDataItems(0, false));
+            adapter.Close();
         }
     }
 }
