@@ -43,6 +43,9 @@ namespace PortAPILib.Stubs
                 Put(callbacks, typeof(CoSMCANUARTClass), () => new SmCanUartStandIn());
                 Put(callbacks, typeof(Co1WireViaComPortClass), () => new OneWireStandIn());
                 Put(callbacks, typeof(CoELM327Class), () => new Elm327StandIn());
+                Put(callbacks, typeof(CoSiDeviceClass), () => new SiDeviceStandIn());
+                Put(callbacks, typeof(CoISO7816Class), () => new Iso7816StandIn());
+                Put(callbacks, typeof(CoBusControlClass), () => new BusControlStandIn());
             }
         }
 
