@@ -46,6 +46,8 @@ namespace PortAPILib.Stubs
                 Put(callbacks, typeof(CoSiDeviceClass), () => new SiDeviceStandIn());
                 Put(callbacks, typeof(CoISO7816Class), () => new Iso7816StandIn());
                 Put(callbacks, typeof(CoBusControlClass), () => new BusControlStandIn());
+                Put(callbacks, typeof(CoMCP2515Class), () => new Mcp2515StandIn());
+                Put(callbacks, typeof(CoSiLoaderClass), () => new SiLoaderStandIn());
             }
         }
 
