@@ -103,6 +103,11 @@ namespace PortAPILib.Stubs
             this.source = source;
         }
 
+        /// <summary>
+        /// How many times a container handed this connection point out.
+        /// </summary>
+        public int Lookups { get; private set; }
+
         public int SinkCount
         {
             get
@@ -125,6 +130,7 @@ namespace PortAPILib.Stubs
             {
                 throw new COMException("No connection point for " + riid, unchecked((int) 0x80040200));
             }
+            this.Lookups++;
             IntPtr unknown = Marshal.GetIUnknownForObject(this);
             try
             {
