@@ -36,14 +36,8 @@ namespace PortAPILib.Tests
             Assert.Equal(4u, port.RxPacketCount);
 
             Assert.Equal(new object[] { first, third }, (object[]) can.PopRxPacketsByID(0x7E0, false));
-            uint id;
-            bool extendedID;
-            bool rtr;
-            object data;
-            byte filterIndex;
-            can.PopRxPacket(out id, out extendedID, out rtr, out data, out filterIndex);
-            Assert.Equal(new object[] { 0x18DAF110u, true, true, second }, new object[] { id, extendedID, rtr, data });
-            Assert.Equal(new object[] { 0x7E8u, new byte[] { 0x22, 1, 2 } }, Pop(can));
+            Assert.Equal(new object[] { 0x18DAF110u, true, true, second, 0 }, Pop(can));
+            Assert.Equal(new object[] { 0x7E8u, false, false, new byte[] { 0x22, 1, 2 }, 0 }, Pop(can));
             can.SendPacket(1, false, false, ref first, false, 0);
             can.ClearRxPackets();
             Assert.Equal(0u, port.RxPacketCount);
@@ -70,15 +64,15 @@ namespace PortAPILib.Tests
             can.SendPacket(0x123, false, false, ref data, false, 0);
             can.SendPacket(0x7E8, true, false, ref data, false, 0);
             can.SendPacket(0x18DAF110, true, false, ref data, false, 0);
-            Assert.Equal(new object[] { 0x7E8u, 0 }, Pop(can, true));
-            Assert.Equal(new object[] { 0x710u, 1 }, Pop(can, true));
-            Assert.Equal(new object[] { 0x18DAF110u, 0 }, Pop(can, true));
+            Assert.Equal(new object[] { 0x7E8u, false, false, data, 0 }, Pop(can));
+            Assert.Equal(new object[] { 0x710u, false, false, data, 1 }, Pop(can));
+            Assert.Equal(new object[] { 0x18DAF110u, true, false, data, 0 }, Pop(can));
             Assert.Equal(0u, port.RxPacketCount);
 
             can.DeleteFilter(false, 0x700, 0x123);
             can.DeleteFilter(false, 0x7F0, 0x7E0);
             can.SendPacket(0x7E8, false, false, ref data, false, 0);
-            Assert.Equal(new object[] { 0x7E8u, 0 }, Pop(can, true));
+            Assert.Equal(new object[] { 0x7E8u, false, false, data, 0 }, Pop(can));
             Assert.Equal(new uint[] { 0x700, 0x700 }, (uint[]) can.get_Filters(false, 0));
             can.DeleteFilters(false);
             Assert.Equal(new uint[] { 0, 1 }, new[] { port[false], port[true] });
@@ -111,7 +105,7 @@ namespace PortAPILib.Tests
             Assert.Empty(target.Image);
         }
 
-        private static object[] Pop(CoMCP2515 can, bool filterIndexOnly = false)
+        private static object[] Pop(CoMCP2515 can)
         {
             uint id;
             bool extendedID;
@@ -119,7 +113,7 @@ namespace PortAPILib.Tests
             object data;
             byte filterIndex;
             can.PopRxPacket(out id, out extendedID, out rtr, out data, out filterIndex);
-            return new object[] { id, filterIndexOnly ? (object) (int) filterIndex : data };
+            return new object[] { id, extendedID, rtr, data, (int) filterIndex };
         }
     }
 }
