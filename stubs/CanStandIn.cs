@@ -151,15 +151,15 @@ namespace PortAPILib.Stubs
         }
 
         /// <summary>
-        /// A packet passes when its form has no filters, or through the first filter whose mask
-        /// and value match its id.
+        /// A packet passes when its form has no filters, or through the first filter whose value
+        /// its id matches in every bit of the filter's mask.
         /// </summary>
         private void Receive(uint id, bool extendedID, bool rtr, byte[] data)
         {
             lock (this.received)
             {
                 List<uint[]> filters = this.Filters(extendedID);
-                int filterIndex = filters.FindIndex(filter => (id & filter[0]) == filter[1]);
+                int filterIndex = filters.FindIndex(filter => (id & filter[0]) == (filter[1] & filter[0]));
                 if (filters.Count == 0 || filterIndex >= 0)
                 {
                     this.received.Add(new Packet { Id = id, ExtendedID = extendedID, Rtr = rtr, Data = data, FilterIndex = (byte) Math.Max(filterIndex, 0) });

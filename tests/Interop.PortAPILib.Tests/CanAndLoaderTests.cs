@@ -78,6 +78,14 @@ namespace PortAPILib.Tests
             Assert.Equal(new uint[] { 0, 1 }, new[] { port[false], port[true] });
             can.SendPacket(0x123, false, false, ref data, false, 0);
             Assert.Equal(1u, port.RxPacketCount);
+
+            // Only the bits in the mask are compared, also those of a value with bits outside it.
+            can.ClearRxPackets();
+            can.AddFilter(false, 0x7F0, 0x7E8);
+            can.SendPacket(0x7E3, false, false, ref data, false, 0);
+            can.SendPacket(0x7F3, false, false, ref data, false, 0);
+            Assert.Equal(new object[] { 0x7E3u, false, false, data, 0 }, Pop(can));
+            Assert.Equal(0u, port.RxPacketCount);
         }
 
         [Fact]
