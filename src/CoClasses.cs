@@ -531,4 +531,154 @@ namespace PortAPILib
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetPipeData([In] byte pipeIndex);
     }
+
+    /// <summary>
+    /// Type library flag 2 marks the coclass as creatable. ClassInterface(0) means no class
+    /// interface is generated, so callers must go through ISiLoader or CoSiLoader. ComImport means
+    /// the runtime creates the object from the GUID below, not from managed code. The GUID must
+    /// stay exactly as written, or activation fails.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.GuidAttribute("0FBD98F6-A9DF-4240-8349-51CFCB5985B6")]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("PortAPILib._ISiLoaderEvents\0\0")]
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    public class CoSiLoaderClass : ISiLoader, CoSiLoader, _ISiLoaderEvents_Event
+    {
+        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ISiLoaderEvents_OnChangeProgressEventHandler OnChangeProgress;
+
+        /// <summary>
+        /// The server dispatches late-bound calls by these DispIds, so each one must match the type
+        /// library whatever the C# name is. Renaming a method is harmless, but changing a DispId is
+        /// not. The gap at 8 is left as declared.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Connect([System.Runtime.InteropServices.InAttribute()] SIInterfaceType interfaceType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string interfaceOptions, [System.Runtime.InteropServices.InAttribute()] SIProtocolType protocolType);
+
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void Disconnect();
+
+        /// <summary>
+        /// EraseDevice takes its own connection parameters, so it can run without a prior Connect.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void EraseDevice([System.Runtime.InteropServices.InAttribute()] SIInterfaceType interfaceType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string interfaceOptions, [System.Runtime.InteropServices.InAttribute()] SIProtocolType protocolType);
+
+        /// <summary>
+        /// Both arguments go across as COM IXMLDOMNode interface pointers, not as managed XML
+        /// types. A System.Xml node cannot be passed here directly.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void UploadFirmware([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode firmware, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode descriptorValues);
+
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void WriteLockByte();
+
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern void SetTargetGo();
+
+        /// <summary>
+        /// The return value is a VARIANT (UnmanagedType.Struct) unpacked into an object, so callers
+        /// must check its runtime type before casting. startAddress is an out value written by the
+        /// server alongside the image.
+        /// </summary>
+        [System.Runtime.InteropServices.DispIdAttribute(9)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        public virtual extern object GetRawFirmware([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode firmware, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode descriptorValues, out uint startAddress);
+    }
+
+    /// <summary>
+    /// ComImport with a Guid makes that Guid the CLSID, so "new" creates the component through COM.
+    /// ComSourceInterfaces takes a list separated by \0 and ended by a double \0. Here it names
+    /// only _I1WireEvents, whose provider supplies OnDevicePresent.
+    /// </summary>
+    [Guid("8724E918-0E39-40C8-99B6-162293C80016"), ComSourceInterfaces("PortAPILib._I1WireEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComImport]
+    public class Co1WireViaComPortClass : I1WireViaComPort, Co1WireViaComPort, _I1WireEvents_Event
+    {
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _I1WireEvents_OnDevicePresentEventHandler OnDevicePresent;
+        /// <summary>
+        /// InternalCall extern members have no managed body. The runtime forwards each call to the
+        /// COM object, and DispId gives the dispatch ID that each call uses.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        public virtual extern bool Reset();
+        /// <summary>
+        /// MarshalAs Struct passes data as a VARIANT. Which contents are accepted is decided by the
+        /// component.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
+        public virtual extern void WriteData([In, MarshalAs(UnmanagedType.Struct)] object data);
+        /// <summary>
+        /// The result also comes back as a VARIANT, so callers must cast it to the type the
+        /// component returns.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object ReadData([In] uint Count);
+        /// <summary>
+        /// A byte limits the index to the range 0 through 255.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
+        public virtual extern void OpenPort([In] byte portIndex);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
+        public virtual extern void ClosePort();
+    }
+
+    /// <summary>
+    /// Each coclass interface carries the GUID of its class's default interface, so "new" on it
+    /// compiles to "new" on the CoClass named below.
+    /// </summary>
+    [ComImport, Guid("DCA35F81-3CCB-4B10-B2EB-4F9D17C17A11"), CoClass(typeof(CoBusControlClass))]
+    public interface CoBusControl : IBusControl
+    {
+    }
+
+    [ComImport, Guid("1B9A1253-E803-4676-B742-5AF1F3AD7D96"), CoClass(typeof(CoComPortClass))]
+    public interface CoComPort : IComPort, _IComPortEvents_Event
+    {
+    }
+
+    [ComImport, Guid("58C9022F-0C67-4E28-8B1B-95EF66625287"), CoClass(typeof(CoELM327Class))]
+    public interface CoELM327 : IELM327, _IELM327Events_Event
+    {
+    }
+
+    [ComImport, Guid("95C8483D-3E39-4CF7-9C41-7CE61E45EDA3"), CoClass(typeof(CoISO7816Class))]
+    public interface CoISO7816 : IISO7816
+    {
+    }
+
+    [ComImport, Guid("CDFF9446-7293-48A0-9E99-03ECDCA1A11C"), CoClass(typeof(CoMCP2515Class))]
+    public interface CoMCP2515 : IMCP2515
+    {
+    }
+
+    [ComImport, Guid("97AA0795-4677-4BE7-846A-AA96C32003D5"), CoClass(typeof(CoSMCANUARTClass))]
+    public interface CoSMCANUART : ISMCANUART
+    {
+    }
+
+    [ComImport, Guid("FAFB3AD3-4ED1-4C2C-8A27-0814B418B610"), CoClass(typeof(CoSiDeviceClass))]
+    public interface CoSiDevice : ISiDevice, _ISiDeviceEvents_Event
+    {
+    }
+
+    [ComImport, Guid("C47D153C-C7C5-4BB0-BE5E-DBCD87373FF1"), CoClass(typeof(CoSiLoaderClass))]
+    public interface CoSiLoader : ISiLoader, _ISiLoaderEvents_Event
+    {
+    }
+
+    [ComImport, Guid("AC19F21F-FAF8-4C22-A9CD-F5CDB94BCB10"), CoClass(typeof(Co1WireViaComPortClass))]
+    public interface Co1WireViaComPort : I1WireViaComPort, _I1WireEvents_Event
+    {
+    }
 }

@@ -1050,42 +1050,4 @@ namespace PortAPILib
             this.m_aEventSinkHelpers = new ArrayList();
         }
     }
-
-    /// <summary>
-    /// ComImport with a Guid makes that Guid the CLSID, so "new" creates the component through COM.
-    /// ComSourceInterfaces takes a list separated by \0 and ended by a double \0. Here it names
-    /// only _I1WireEvents, whose provider supplies OnDevicePresent.
-    /// </summary>
-    [Guid("8724E918-0E39-40C8-99B6-162293C80016"), ComSourceInterfaces("PortAPILib._I1WireEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComImport]
-    public class Co1WireViaComPortClass : I1WireViaComPort, Co1WireViaComPort, _I1WireEvents_Event
-    {
-        [method: MethodImpl(MethodImplOptions.InternalCall)]
-        public virtual extern event _I1WireEvents_OnDevicePresentEventHandler OnDevicePresent;
-        /// <summary>
-        /// InternalCall extern members have no managed body. The runtime forwards each call to the
-        /// COM object, and DispId gives the dispatch ID that each call uses.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
-        public virtual extern bool Reset();
-        /// <summary>
-        /// MarshalAs Struct passes data as a VARIANT. Which contents are accepted is decided by the
-        /// component.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
-        public virtual extern void WriteData([In, MarshalAs(UnmanagedType.Struct)] object data);
-        /// <summary>
-        /// The result also comes back as a VARIANT, so callers must cast it to the type the
-        /// component returns.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
-        [return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object ReadData([In] uint Count);
-        /// <summary>
-        /// A byte limits the index to the range 0 through 255.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(4)]
-        public virtual extern void OpenPort([In] byte portIndex);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(5)]
-        public virtual extern void ClosePort();
-    }
 }

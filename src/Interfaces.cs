@@ -2,70 +2,8 @@
 
 namespace PortAPILib
 {
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-
-    /// <summary>
-    /// Type library flag 2 marks the coclass as creatable. ClassInterface(0) means no class
-    /// interface is generated, so callers must go through ISiLoader or CoSiLoader. ComImport means
-    /// the runtime creates the object from the GUID below, not from managed code. The GUID must
-    /// stay exactly as written, or activation fails.
-    /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
-    [System.Runtime.InteropServices.GuidAttribute("0FBD98F6-A9DF-4240-8349-51CFCB5985B6")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
-    [System.Runtime.InteropServices.ComSourceInterfacesAttribute("PortAPILib._ISiLoaderEvents\0\0")]
-    [System.Runtime.InteropServices.ComImportAttribute()]
-    public class CoSiLoaderClass : ISiLoader, CoSiLoader, _ISiLoaderEvents_Event
-    {
-        [method: System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern event _ISiLoaderEvents_OnChangeProgressEventHandler OnChangeProgress;
-
-        /// <summary>
-        /// The server dispatches late-bound calls by these DispIds, so each one must match the type
-        /// library whatever the C# name is. Renaming a method is harmless, but changing a DispId is
-        /// not. The gap at 8 is left as declared.
-        /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(2)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Connect([System.Runtime.InteropServices.InAttribute()] SIInterfaceType interfaceType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string interfaceOptions, [System.Runtime.InteropServices.InAttribute()] SIProtocolType protocolType);
-
-        [System.Runtime.InteropServices.DispIdAttribute(3)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void Disconnect();
-
-        /// <summary>
-        /// EraseDevice takes its own connection parameters, so it can run without a prior Connect.
-        /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(4)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void EraseDevice([System.Runtime.InteropServices.InAttribute()] SIInterfaceType interfaceType, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string interfaceOptions, [System.Runtime.InteropServices.InAttribute()] SIProtocolType protocolType);
-
-        /// <summary>
-        /// Both arguments go across as COM IXMLDOMNode interface pointers, not as managed XML
-        /// types. A System.Xml node cannot be passed here directly.
-        /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(5)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void UploadFirmware([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode firmware, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode descriptorValues);
-
-        [System.Runtime.InteropServices.DispIdAttribute(6)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void WriteLockByte();
-
-        [System.Runtime.InteropServices.DispIdAttribute(7)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern void SetTargetGo();
-
-        /// <summary>
-        /// The return value is a VARIANT (UnmanagedType.Struct) unpacked into an object, so callers
-        /// must check its runtime type before casting. startAddress is an out value written by the
-        /// server alongside the image.
-        /// </summary>
-        [System.Runtime.InteropServices.DispIdAttribute(9)]
-        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-        public virtual extern object GetRawFirmware([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode firmware, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMNode descriptorValues, out uint startAddress);
-    }
     
     /// <summary>
     /// Flag 4288 is 0x10C0: dual, nonextensible and dispatchable. Because the interface is dual,
@@ -518,40 +456,159 @@ namespace PortAPILib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void Reset();
     }
-    
+
     /// <summary>
-    /// These values match the DOM node type numbering used by IXMLDOMNode, so they must not be
-    /// renumbered. Zero marks an invalid node.
+    /// TypeLibType 0x10c0 combines the Dispatchable, Dual and NonExtensible flags. Calls go through
+    /// the vtable, so members must stay in the driver's declared order and must not be reordered,
+    /// inserted or removed.
     /// </summary>
-    public enum DOMNodeType
+    [ComImport, Guid("97AA0795-4677-4BE7-846A-AA96C32003D5"), TypeLibType((short) 0x10c0)]
+    public interface ISMCANUART : IUART
     {
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void ClearRxData();
+        /// <summary>
+        /// The result comes back as a VARIANT (UnmanagedType.Struct), so callers receive a boxed
+        /// object and must cast it to the array type the driver actually returns.
+        /// </summary>
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]
+        object ReadData([In] uint length, [In] double timeout);
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        uint WriteData([In, MarshalAs(UnmanagedType.Struct)] object data);
+        [DispId(10), MethodImpl(MethodImplOptions.InternalCall)]
+        void Open();
+        [DispId(11), MethodImpl(MethodImplOptions.InternalCall)]
+        void Close();
+        /// <summary>
+        /// This is the only member added beyond IUART. txMode selects how the driver sends the
+        /// payload, and the return value is a uint like WriteData's.
+        /// </summary>
+        [DispId(0x10), MethodImpl(MethodImplOptions.InternalCall)]
+        uint WriteDataEx([In] SMCANUART_TxMode txMode, [In, MarshalAs(UnmanagedType.Struct)] object data);
+    }
 
-        NODE_INVALID = 0,
+    /// <summary>
+    /// This interface lists attached adapters by index and opens one of them for control and pipe
+    /// exchanges. Open must be called before Exchange, ExchangeEx or GetPipeData refer to that
+    /// device.
+    /// </summary>
+    [ComImport, Guid("FAFB3AD3-4ED1-4C2C-8A27-0814B418B610"), TypeLibType((short) 0x10c0)]
+    public interface ISiDevice
+    {
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)]
+        string SerialByIndex([In] uint index);
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)]
+        string LinkNameByIndex([In] uint index);
+        /// <summary>
+        /// The GUID is returned as a VARIANT rather than a string, while Open expects the GUID as a
+        /// BSTR, so a caller must convert it before passing it back.
+        /// </summary>
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]
+        object GUIDByIndex([In] uint index);
+        /// <summary>
+        /// waitDevice is a bool here, whereas IUART.TxLineBreak is marshalled explicitly as
+        /// VARIANT_BOOL. Keep each parameter's marshalling as declared.
+        /// </summary>
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        void Open([In, MarshalAs(UnmanagedType.BStr)] string serial, [In, MarshalAs(UnmanagedType.BStr)] string guid, [In] bool waitDevice);
+        [DispId(8), MethodImpl(MethodImplOptions.InternalCall)]
+        void Close();
+        /// <summary>
+        /// data is passed by ref but marked In only, so changes the driver makes to it are not
+        /// copied back. rxData is In/Out, so the caller pre-sets it and reads the received VARIANT
+        /// from it after the call. rxTimeout is a double.
+        /// </summary>
+        [DispId(14), MethodImpl(MethodImplOptions.InternalCall)]
+        void Exchange([In] byte bRequest, [In] ushort wValue, [In] ushort wIndex, [In, MarshalAs(UnmanagedType.Struct)] ref object data, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object rxData, [In] double rxTimeout);
+        /// <summary>
+        /// This is like Exchange but adds additionalHeaderSize and readItemSize, which shape how
+        /// the reply is read. The uint result is the driver's count for the exchange.
+        /// </summary>
+        [DispId(15), MethodImpl(MethodImplOptions.InternalCall)]
+        uint ExchangeEx([In] byte bRequest, [In] ushort wValue, [In] ushort wIndex, [In, MarshalAs(UnmanagedType.Struct)] ref object data, [In] ushort additionalHeaderSize, [In] ushort readItemSize, [In, Out, MarshalAs(UnmanagedType.Struct)] ref object rxData, [In] double rxTimeout);
+        [DispId(0x11), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]
+        object GetPipeData([In] byte pipeIndex);
+    }
 
-        NODE_ELEMENT = 1,
+    /// <summary>
+    /// The firmware steps are exposed as separate calls: Connect, EraseDevice, UploadFirmware,
+    /// WriteLockByte, SetTargetGo and Disconnect. The order in which a host calls them is decided
+    /// by the caller.
+    /// </summary>
+    [Guid("C47D153C-C7C5-4BB0-BE5E-DBCD87373FF1"), ComImport, TypeLibType((short) 0x10c0)]
+    public interface ISiLoader
+    {
+        [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
+        void Connect([In] SIInterfaceType interfaceType, [In, MarshalAs(UnmanagedType.BStr)] string interfaceOptions, [In] SIProtocolType protocolType);
+        [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
+        void Disconnect();
+        /// <summary>
+        /// EraseDevice takes the same interface, options and protocol arguments as Connect, so it
+        /// does not rely on an earlier Connect for these settings.
+        /// </summary>
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void EraseDevice([In] SIInterfaceType interfaceType, [In, MarshalAs(UnmanagedType.BStr)] string interfaceOptions, [In] SIProtocolType protocolType);
+        /// <summary>
+        /// The firmware and descriptor values are passed as XML DOM nodes from this library's
+        /// IXMLDOMNode, not as System.Xml objects.
+        /// </summary>
+        [DispId(5), MethodImpl(MethodImplOptions.InternalCall)]
+        void UploadFirmware([In, MarshalAs(UnmanagedType.Interface)] IXMLDOMNode firmware, [In, MarshalAs(UnmanagedType.Interface)] IXMLDOMNode descriptorValues);
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
+        void WriteLockByte();
+        [DispId(7), MethodImpl(MethodImplOptions.InternalCall)]
+        void SetTargetGo();
+        /// <summary>
+        /// The raw image is returned as a VARIANT. The address at which it starts is returned
+        /// through the out parameter startAddress.
+        /// </summary>
+        [DispId(9), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]
+        object GetRawFirmware([In, MarshalAs(UnmanagedType.Interface)] IXMLDOMNode firmware, [In, MarshalAs(UnmanagedType.Interface)] IXMLDOMNode descriptorValues, [Out] out uint startAddress);
+    }
 
-        NODE_ATTRIBUTE = 2,
+    /// <summary>
+    /// This is the base serial interface. Baudrate is what the caller requests, and RealBaudrate is
+    /// read-only and reports the rate the hardware actually uses.
+    /// </summary>
+    [Guid("485A5A00-B385-4FB7-B7DF-0CC4F5D4300B"), ComImport, TypeLibType((short) 0x10c0)]
+    public interface IUART
+    {
+        [DispId(1)]
+        double Baudrate { [return: MarshalAs(UnmanagedType.R8)] [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.R8)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(2)]
+        double RealBaudrate { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.R8)] get; }
+        [DispId(3)]
+        double TxDelay { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.R8)] get; [param: In, MarshalAs(UnmanagedType.R8)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
+        void ClearRxData();
+        /// <summary>
+        /// RxDataLength reports how much received data is buffered. ClearRxData discards that
+        /// buffer.
+        /// </summary>
+        [DispId(5)]
+        uint RxDataLength { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.U4)] get; }
+        /// <summary>
+        /// length and timeout are marshalled explicitly as U4 and R8 to match the driver's
+        /// signature.
+        /// </summary>
+        [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Struct)]
+        object ReadData([In, MarshalAs(UnmanagedType.U4)] uint length, [In, MarshalAs(UnmanagedType.R8)] double timeout);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(7)]
+        uint WriteData([In, MarshalAs(UnmanagedType.Struct)] object data);
+        [DispId(8)]
+        bool TxLineBreak { [MethodImpl(MethodImplOptions.InternalCall)] get; [param: In, MarshalAs(UnmanagedType.VariantBool)] [MethodImpl(MethodImplOptions.InternalCall)] set; }
+    }
 
-        NODE_TEXT = 3,
+    public enum SIInterfaceType
+    {
+    }
 
-        NODE_CDATA_SECTION = 4,
+    public enum SIProtocolType
+    {
+    }
 
-        NODE_ENTITY_REFERENCE = 5,
-
-        NODE_ENTITY = 6,
-
-        NODE_PROCESSING_INSTRUCTION = 7,
-
-        NODE_COMMENT = 8,
-
-        NODE_DOCUMENT = 9,
-
-        NODE_DOCUMENT_TYPE = 10,
-
-        NODE_DOCUMENT_FRAGMENT = 11,
-
-        NODE_NOTATION = 12,
-
+    public enum SMCANUART_TxMode
+    {
     }
 }
 #pragma warning restore 1591
