@@ -11,7 +11,7 @@ namespace PortAPILib
     /// added and each call goes to the COM object.
     /// </summary>
     [Guid("74DDCC79-7BAA-40D9-8469-E8974ADBDB9A")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class CoBusControlClass : IBusControl, CoBusControl
@@ -42,7 +42,7 @@ namespace PortAPILib
     /// Declares a serial port coclass that also raises events through its source interface.
     /// </summary>
     [Guid("D6701E06-1583-4485-9A54-61E4719EFD83")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("PortAPILib._IComPortEvents\0\0")]
     [ComImport]
@@ -162,7 +162,7 @@ namespace PortAPILib
     /// double-null-terminated name rule applies.
     /// </summary>
     [Guid("834C9ADD-CBFD-4B4C-9CF4-2149F735B3D0")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("PortAPILib._IELM327Events\0\0")]
     [ComImport]
@@ -210,7 +210,7 @@ namespace PortAPILib
     /// callers need a device object to ask.
     /// </summary>
     [Guid("9ADE145D-349F-4363-85C3-2884B7F5B5F4")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class CoISO7816Class : IISO7816, CoISO7816
@@ -239,7 +239,7 @@ namespace PortAPILib
     /// explicit and reachable only through that interface.
     /// </summary>
     [Guid("26A33669-0240-4686-B605-73D71B9E4EC8")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class CoMCP2515Class : IMCP2515, CoMCP2515, ICANPort
@@ -378,7 +378,7 @@ namespace PortAPILib
     /// also implements IUART explicitly.
     /// </summary>
     [Guid("F61D8583-E1F8-4428-B07C-F1C89AAA7C4E")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
     public class CoSMCANUARTClass : ISMCANUART, CoSMCANUART, IUART
@@ -467,7 +467,7 @@ namespace PortAPILib
     /// their device argument.
     /// </summary>
     [Guid("7080F76B-70C1-40EF-9711-C23839B5DF41")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("PortAPILib._ISiDeviceEvents\0\0")]
     [ComImport]
@@ -533,14 +533,14 @@ namespace PortAPILib
     }
 
     /// <summary>
-    /// Type library flag 2 marks the coclass as creatable. ClassInterface(0) means no class
+    /// FCanCreate marks the coclass as creatable. ClassInterfaceType.None means no class
     /// interface is generated, so callers must go through ISiLoader or CoSiLoader. ComImport means
     /// the runtime creates the object from the GUID below, not from managed code. The GUID must
     /// stay exactly as written, or activation fails.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(2)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [System.Runtime.InteropServices.GuidAttribute("0FBD98F6-A9DF-4240-8349-51CFCB5985B6")]
-    [System.Runtime.InteropServices.ClassInterfaceAttribute(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfacesAttribute("PortAPILib._ISiLoaderEvents\0\0")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public class CoSiLoaderClass : ISiLoader, CoSiLoader, _ISiLoaderEvents_Event
@@ -600,7 +600,7 @@ namespace PortAPILib
     /// ComSourceInterfaces takes a list separated by \0 and ended by a double \0. Here it names
     /// only _I1WireEvents, whose provider supplies OnDevicePresent.
     /// </summary>
-    [Guid("8724E918-0E39-40C8-99B6-162293C80016"), ComSourceInterfaces("PortAPILib._I1WireEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType((short) 2), ComImport]
+    [Guid("8724E918-0E39-40C8-99B6-162293C80016"), ComSourceInterfaces("PortAPILib._I1WireEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class Co1WireViaComPortClass : I1WireViaComPort, Co1WireViaComPort, _I1WireEvents_Event
     {
         [method: MethodImpl(MethodImplOptions.InternalCall)]

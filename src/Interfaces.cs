@@ -10,7 +10,7 @@ namespace PortAPILib
     /// callers can bind early through the vtable or late through IDispatch. The members must
     /// therefore stay in vtable order, and their DispIds must stay fixed.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("AC19F21F-FAF8-4C22-A9CD-F5CDB94BCB10")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface I1WireViaComPort
@@ -56,7 +56,7 @@ namespace PortAPILib
     /// This interface is declared dual and ComImport like the other port interfaces, so its member
     /// order is part of its binary layout.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("DCA35F81-3CCB-4B10-B2EB-4F9D17C17A11")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IBusControl
@@ -81,7 +81,7 @@ namespace PortAPILib
     /// The CAN interface is the base of IISOTPCANPort and IMCP2515. Reordering its members shifts
     /// the vtable slots that those derived interfaces depend on.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("7AEF3B06-1BD9-487C-86CC-A8E2C86A70A2")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface ICANPort
@@ -199,7 +199,7 @@ namespace PortAPILib
     /// IComPort derives from IUART. In COM interop, the base interface's slots come first in the
     /// vtable, followed by these members.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("1B9A1253-E803-4676-B742-5AF1F3AD7D96")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IComPort : IUART
@@ -259,7 +259,7 @@ namespace PortAPILib
         void PortEvents_ClearReceiveSeparatorSequences();
     }
 
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("58C9022F-0C67-4E28-8B1B-95EF66625287")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IELM327
@@ -303,7 +303,7 @@ namespace PortAPILib
     /// The smart card interface exposes IsDeviceSupported with the same CoSiDevice argument as
     /// IBusControl.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("95C8483D-3E39-4CF7-9C41-7CE61E45EDA3")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IISO7816
@@ -331,7 +331,7 @@ namespace PortAPILib
     /// base member is therefore redeclared with new, in the same order and with the same DispId, so
     /// the vtable lines up.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("189F4BBD-1A16-47AD-841F-36D01CEEF5AD")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IISOTPCANPort : ICANPort
@@ -396,7 +396,7 @@ namespace PortAPILib
     /// IMCP2515 redeclares everything from IISOTPCANPort for the same vtable reason before it adds
     /// Reset. Its member order must follow the base exactly.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((System.Int16)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [System.Runtime.InteropServices.GuidAttribute("CDFF9446-7293-48A0-9E99-03ECDCA1A11C")]
     [System.Runtime.InteropServices.ComImportAttribute()]
     public interface IMCP2515 : IISOTPCANPort
@@ -462,7 +462,7 @@ namespace PortAPILib
     /// the vtable, so members must stay in the driver's declared order and must not be reordered,
     /// inserted or removed.
     /// </summary>
-    [ComImport, Guid("97AA0795-4677-4BE7-846A-AA96C32003D5"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("97AA0795-4677-4BE7-846A-AA96C32003D5"), TypeLibType(0x10c0)]
     public interface ISMCANUART : IUART
     {
         [DispId(4), MethodImpl(MethodImplOptions.InternalCall)]
@@ -492,7 +492,7 @@ namespace PortAPILib
     /// exchanges. Open must be called before Exchange, ExchangeEx or GetPipeData refer to that
     /// device.
     /// </summary>
-    [ComImport, Guid("FAFB3AD3-4ED1-4C2C-8A27-0814B418B610"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("FAFB3AD3-4ED1-4C2C-8A27-0814B418B610"), TypeLibType(0x10c0)]
     public interface ISiDevice
     {
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)]
@@ -535,7 +535,7 @@ namespace PortAPILib
     /// WriteLockByte, SetTargetGo and Disconnect. The order in which a host calls them is decided
     /// by the caller.
     /// </summary>
-    [Guid("C47D153C-C7C5-4BB0-BE5E-DBCD87373FF1"), ComImport, TypeLibType((short) 0x10c0)]
+    [Guid("C47D153C-C7C5-4BB0-BE5E-DBCD87373FF1"), ComImport, TypeLibType(0x10c0)]
     public interface ISiLoader
     {
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
@@ -570,7 +570,7 @@ namespace PortAPILib
     /// This is the base serial interface. Baudrate is what the caller requests, and RealBaudrate is
     /// read-only and reports the rate the hardware actually uses.
     /// </summary>
-    [Guid("485A5A00-B385-4FB7-B7DF-0CC4F5D4300B"), ComImport, TypeLibType((short) 0x10c0)]
+    [Guid("485A5A00-B385-4FB7-B7DF-0CC4F5D4300B"), ComImport, TypeLibType(0x10c0)]
     public interface IUART
     {
         [DispId(1)]

@@ -8,7 +8,7 @@ namespace PortAPILib
     /// This interface mirrors the XML DOM attribute interface. Its node members are redeclared in
     /// vtable order ahead of the attribute-specific members, name and value.
     /// </summary>
-    [ComImport, Guid("2933BF85-7B36-11D2-B20E-00C04F983E60"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("2933BF85-7B36-11D2-B20E-00C04F983E60"), TypeLibType(0x10c0)]
     public interface IXMLDOMAttribute : IXMLDOMNode
     {
         [DispId(2)]
@@ -100,7 +100,7 @@ namespace PortAPILib
     /// The XML DOM node interface that ISiLoader takes its firmware from. IXMLDOMAttribute
     /// redeclares these members, in this vtable order, ahead of its own.
     /// </summary>
-    [ComImport, Guid("2933BF80-7B36-11D2-B20E-00C04F983E60"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("2933BF80-7B36-11D2-B20E-00C04F983E60"), TypeLibType(0x10c0)]
     public interface IXMLDOMNode
     {
         [DispId(2)]
@@ -171,7 +171,7 @@ namespace PortAPILib
         void transformNodeToObject([In, MarshalAs(UnmanagedType.Interface)] IXMLDOMNode stylesheet, [In, MarshalAs(UnmanagedType.Struct)] object outputObject);
     }
 
-    [ComImport, Guid("2933BF82-7B36-11D2-B20E-00C04F983E60"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("2933BF82-7B36-11D2-B20E-00C04F983E60"), TypeLibType(0x10c0)]
     public interface IXMLDOMNodeList
     {
     }
