@@ -6,7 +6,7 @@ namespace PortAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// The CAN-controller and firmware-loader jobs, through `new CoXxx()` to the stand-ins.
+    /// The CAN controller and the firmware loader, used through `new CoXxx()` to the stand-ins.
     /// </summary>
     public class CanAndLoaderTests
     {

@@ -5,7 +5,8 @@ namespace PortAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// The USB adapter, smart-card and bus-control jobs, through `new CoXxx()` to the stand-ins.
+    /// The USB adapter, the smart card and the bus controller, used through `new CoXxx()` to the
+    /// stand-ins.
     /// </summary>
     public class DeviceTests : IDisposable
     {

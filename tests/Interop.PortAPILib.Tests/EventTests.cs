@@ -8,7 +8,7 @@ namespace PortAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// The event jobs. Each provider is built on the stand-in behind the caller's coclass, as the
+    /// The event providers. Each one is built on the stand-in behind the caller's coclass, as the
     /// .NET Framework runtime builds it on the COM object; `+=` on a coclass aborts Mono.
     /// </summary>
     public class EventTests

@@ -5,7 +5,7 @@ namespace PortAPILib.Tests
     using Xunit;
 
     /// <summary>
-    /// The port jobs, each run as a caller runs it: through `new CoXxx()` and the library's
+    /// The ports, each used as a caller uses it: through `new CoXxx()` and the library's
     /// declarations to the loopback stand-ins in stubs/.
     /// </summary>
     public class PortTests
